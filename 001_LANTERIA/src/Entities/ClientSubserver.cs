@@ -1,0 +1,7 @@
+namespace LANTERIA.Entities;
+
+/// <summary>
+/// A subserver listed under a ClientServer profile.
+/// </summary>
+public class ClientSubserver {
+}
