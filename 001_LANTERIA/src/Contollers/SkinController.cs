@@ -20,14 +20,14 @@ namespace LANTERIA.Contollers
         [HttpGet("skin")]
         public async Task<IActionResult> GetSkin() {
             
-            HttpClient httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
             // The token is read from the static ECore user on each request, so the current sign-in
             // is always used.
             httpClient.DefaultRequestHeaders.Authorization =
                 new AuthenticationHeaderValue("Bearer", TAIGO.ECore.Core.User.bearer);
             httpClient.Timeout = TimeSpan.FromSeconds(200);
 
-            var request = await httpClient.GetAsync( $"{ApiClient.GetDomain()}api/services/yggdrasil/skin/my");
+            using var request = await httpClient.GetAsync( $"{ApiClient.GetDomain()}api/services/yggdrasil/skin/my");
             // Any non-200 answer, including an expired token, is reported to the caller as 404.
             if (request.StatusCode != HttpStatusCode.OK) {
                 return NotFound();
@@ -41,12 +41,12 @@ namespace LANTERIA.Contollers
         [HttpGet("cape")]
         public async Task<IActionResult> GetCape() {
             
-            HttpClient httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
             httpClient.DefaultRequestHeaders.Authorization =
                 new AuthenticationHeaderValue("Bearer", TAIGO.ECore.Core.User.bearer);
             httpClient.Timeout = TimeSpan.FromSeconds(200);
 
-            var request = await httpClient.GetAsync( $"{ApiClient.GetDomain()}api/services/yggdrasil/cape/my");
+            using var request = await httpClient.GetAsync( $"{ApiClient.GetDomain()}api/services/yggdrasil/cape/my");
             if (request.StatusCode != HttpStatusCode.OK) {
                 return NotFound();
             }
