@@ -27,13 +27,13 @@ namespace LANTERIA.Contollers
                 new AuthenticationHeaderValue("Bearer", TAIGO.ECore.Core.User.bearer);
             httpClient.Timeout = TimeSpan.FromSeconds(200);
 
-            using var request = await httpClient.GetAsync( $"{ApiClient.GetDomain()}api/services/yggdrasil/skin/my");
+            using var response = await httpClient.GetAsync( $"{ApiClient.GetDomain()}api/services/yggdrasil/skin/my");
             // Any non-200 answer, including an expired token, is reported to the caller as 404.
-            if (request.StatusCode != HttpStatusCode.OK) {
+            if (response.StatusCode != HttpStatusCode.OK) {
                 return NotFound();
             }
             
-            var bytes = await request.Content.ReadAsByteArrayAsync();
+            var bytes = await response.Content.ReadAsByteArrayAsync();
             var stream = new MemoryStream(bytes);
             // The body is returned as PNG without checking its content type.
             return File(stream, "image/png", $"{TAIGO.ECore.Core.User.username}.png");
@@ -46,12 +46,12 @@ namespace LANTERIA.Contollers
                 new AuthenticationHeaderValue("Bearer", TAIGO.ECore.Core.User.bearer);
             httpClient.Timeout = TimeSpan.FromSeconds(200);
 
-            using var request = await httpClient.GetAsync( $"{ApiClient.GetDomain()}api/services/yggdrasil/cape/my");
-            if (request.StatusCode != HttpStatusCode.OK) {
+            using var response = await httpClient.GetAsync( $"{ApiClient.GetDomain()}api/services/yggdrasil/cape/my");
+            if (response.StatusCode != HttpStatusCode.OK) {
                 return NotFound();
             }
             
-            var bytes = await request.Content.ReadAsByteArrayAsync();
+            var bytes = await response.Content.ReadAsByteArrayAsync();
             var stream = new MemoryStream(bytes);
             // Cape shares the username.png download name with the skin.
             return File(stream, "image/png", $"{TAIGO.ECore.Core.User.username}.png");
